@@ -64,8 +64,10 @@ namespace Nimble
                 webBrowser1.Document.InvokeScript("setAddLineSeparator", new object[] {Settings.OutputNewLineAfterEachRow?? (bool?)true});
                 webBrowser1.Document.InvokeScript("setTrimFields", new object[] {Settings.TrimFields ?? (bool?)true});
                 webBrowser1.Document.InvokeScript("setIgnoreEmptyRows", new object[] {Settings.IgnoreEmptyRows ?? (bool?)true});
-                webBrowser1.Document.InvokeScript("setTreatConsecutiveFieldDelimitersAsOne", new object[] {Settings.TreatConsecutiveFieldDelimitersAsOne ?? (bool?)true});
+                webBrowser1.Document.InvokeScript("setTreatConsecutiveFieldDelimitersAsOne", new object[] {Settings.TreatConsecutiveFieldDelimitersAsOne});
                 webBrowser1.Document.InvokeScript("setUseQualifiers", new object[] {Settings.UseQualifiers, Settings.Qualifier});
+                webBrowser1.Document.InvokeScript("setColumnDelimiterIsRegex", new object[] {Settings.ColumnDelimiterIsRegex});
+                webBrowser1.Document.InvokeScript("setRowDelimiterIsRegex", new object[] {Settings.RowDelimiterIsRegex});
                 
                 // updatePrototype must run after all the setters and before go, otherwise the
                 // pattern is built without the options.

@@ -193,7 +193,7 @@ namespace Nimble.Meta
 			// logoPictureBox
 			// 
 			this.logoPictureBox.BackColor = System.Drawing.Color.Transparent;
-			this.logoPictureBox.Image = global::NimbleText.Properties.Resources.nimbleIcon72;
+			this.logoPictureBox.Image = global::JalteDex.Properties.Resources.nimbleIcon72;
 			this.logoPictureBox.Location = new System.Drawing.Point(22, 23);
 			this.logoPictureBox.Margin = new System.Windows.Forms.Padding(9);
 			this.logoPictureBox.Name = "logoPictureBox";

@@ -116,7 +116,7 @@ namespace Nimble.Meta
 
                 System.ServiceModel.EndpointAddress endpointAddress = new EndpointAddress(uri);
 
-                NimbleText.QuickCheck.QuickCheckSoapClient service = new NimbleText.QuickCheck.QuickCheckSoapClient(binding, endpointAddress);
+                JalteDex.QuickCheck.QuickCheckSoapClient service = new JalteDex.QuickCheck.QuickCheckSoapClient(binding, endpointAddress);
 
                 // ********************************************************************
 
@@ -181,7 +181,7 @@ namespace Nimble.Meta
 
                 // The service receives the spaced, upper-cased form built above, not the raw text.
                 // The local check below uses that same form, so both sides see identical input.
-                NimbleText.QuickCheck.ArrayOfString arrayOfString = service.Validate(productName, uniqueCode, machineName, productId);
+                JalteDex.QuickCheck.ArrayOfString arrayOfString = service.Validate(productName, uniqueCode, machineName, productId);
 
                 //**************************************************************
 
@@ -468,7 +468,7 @@ namespace Nimble.Meta
             this.btnUpgrade.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.btnUpgrade.Font = new System.Drawing.Font("Tahoma", 8.25F);
             this.btnUpgrade.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.btnUpgrade.Image = NimbleText.Properties.Resources.PrimaryKeyHS;
+            this.btnUpgrade.Image = JalteDex.Properties.Resources.PrimaryKeyHS;
             this.btnUpgrade.Location = new System.Drawing.Point(615, 18);
             this.btnUpgrade.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.btnUpgrade.Name = "btnUpgrade";

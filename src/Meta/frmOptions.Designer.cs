@@ -441,7 +441,7 @@ namespace Nimble.Meta
             this.ChkPinTrimEachField.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.ChkPinTrimEachField.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.ChkPinTrimEachField.ForeColor = System.Drawing.SystemColors.ControlText;
-            this.ChkPinTrimEachField.Image = NimbleText.Properties.Resources.pinOut;
+            this.ChkPinTrimEachField.Image = JalteDex.Properties.Resources.pinOut;
             this.ChkPinTrimEachField.Location = new System.Drawing.Point(453, 52);
             this.ChkPinTrimEachField.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
             this.ChkPinTrimEachField.Name = "ChkPinTrimEachField";

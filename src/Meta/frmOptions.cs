@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using NimbleText.Properties;
+using JalteDex.Properties;
 
 namespace Nimble.Meta
 {
@@ -357,12 +357,12 @@ namespace Nimble.Meta
             if ((sender as CheckBox).Checked)
             {
                 (sender as CheckBox).BackColor = Style.Helper.GetBackColor(Style.ItemClass.MenuHover,DarkMode);
-                (sender as CheckBox).Image = DarkMode ? NimbleText.Properties.Resources.pinInD : NimbleText.Properties.Resources.pinIn;
+                (sender as CheckBox).Image = DarkMode ? JalteDex.Properties.Resources.pinInD : JalteDex.Properties.Resources.pinIn;
             }
             else
             {
                 (sender as CheckBox).BackColor = Style.Helper.GetBackColor(Style.ItemClass.Menu, DarkMode);
-                (sender as CheckBox).Image = DarkMode ? NimbleText.Properties.Resources.pinOutD : NimbleText.Properties.Resources.pinOut;
+                (sender as CheckBox).Image = DarkMode ? JalteDex.Properties.Resources.pinOutD : JalteDex.Properties.Resources.pinOut;
             }
         }
     }

@@ -57,7 +57,7 @@ namespace Nimble.Snippets {
             // 
             this.pictureBox1.BackColor = System.Drawing.Color.Transparent;
             this.pictureBox1.Dock = System.Windows.Forms.DockStyle.Right;
-            this.pictureBox1.Image = global::NimbleText.Properties.Resources.delete;
+            this.pictureBox1.Image = global::JalteDex.Properties.Resources.delete;
             this.pictureBox1.Location = new System.Drawing.Point(293, 0);
             this.pictureBox1.Margin = new System.Windows.Forms.Padding(3, 3, 6, 3);
             this.pictureBox1.Name = "pictureBox1";

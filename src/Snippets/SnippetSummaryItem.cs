@@ -86,7 +86,7 @@ namespace Nimble.Snippets {
             this.labelName.BackColor = Color.Transparent;
             this.labelName.ForeColor = Nimble.Style.Helper.GetColor(Nimble.Style.TextClass.Control, DarkMode);
             this.pictureBox1.BackColor = Color.Transparent;
-            this.pictureBox1.Image = NimbleText.Properties.Resources.delete;
+            this.pictureBox1.Image = JalteDex.Properties.Resources.delete;
         }
 
         public SnippetSummaryItem(Model.Snippet snippet, Icon icon, Model.Settings settings, bool darkMode)

@@ -107,7 +107,7 @@ namespace Nimble.Snippets {
             // Colors are applied after InitializeComponent because the child controls must exist
             // first.
             Nimble.Style.Helper.SetAllColors(Controls, DarkMode);
-            pictureBox1.Image = NimbleText.Properties.Resources.delete;
+            pictureBox1.Image = JalteDex.Properties.Resources.delete;
         }
 
         void SortOrderItem_Load(object sender, EventArgs e) {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Nimble.Controls;
-using NimbleText.Properties;
+using JalteDex.Properties;
 
 namespace Nimble.Style
 {

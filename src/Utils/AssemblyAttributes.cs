@@ -56,6 +56,11 @@ namespace Nimble.Utils
         {
             get
             {
+                string webSite = System.Configuration.ConfigurationManager.AppSettings["WebSite"];
+                if (!string.IsNullOrEmpty(webSite))
+                {
+                    return webSite;
+                }
                 return "http" + (https ? "s" : "")  + "://www." + AssemblyAttributes.AssemblyProduct + ".com/";
             }
         }
@@ -121,7 +126,7 @@ namespace Nimble.Utils
 
         private static bool https = true;
 
-        public static string ProductName = "NimbleText";
+        public static string ProductName = "JalteDex";
 
         public static int ProductID = 1;
     }

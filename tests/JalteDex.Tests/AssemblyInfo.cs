@@ -1,0 +1,4 @@
+using Xunit;
+
+// The tests share one Windows Forms message loop and one settings folder.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
