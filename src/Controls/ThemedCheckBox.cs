@@ -9,11 +9,6 @@ namespace JalteDex.Controls
     /// </summary>
     public class ThemedCheckBox : CheckBox
     {
-        public ThemedCheckBox()
-        {
-            AutoSize = true;
-        }
-
         public void SetDarkMode(SizeF scale, bool darkMode)
         {
             Font = Helper.GetFont(TextClass.Control);
