@@ -5,9 +5,11 @@ set -euo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/JalteDex.Tests/JalteDex.Tests.csproj -nologo -v quiet
 export XDG_DATA_HOME="$(mktemp -d)" MONO_IOMAP=all
+xvfb=
+trap 'rm -rf "$XDG_DATA_HOME"; [ -z "$xvfb" ] || kill $xvfb' EXIT
 if [ -z "${DISPLAY:-}" ]; then
     Xvfb :57 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-    trap 'kill $! 2>/dev/null; rm -rf "$XDG_DATA_HOME"' EXIT
+    xvfb=$!
     export DISPLAY=:57
     sleep 1
 fi
