@@ -70,7 +70,6 @@ namespace Nimble.Snippets {
             this.chkReorder.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.toolTip1.SetToolTip(this.chkReorder, "Drag snippets to reorder them, or delete them");
             this.chkReorder.UseVisualStyleBackColor = true;
-            this.chkReorder.CheckedChanged += new System.EventHandler(this.chkReorder_CheckedChanged);
             // 
             // btnOK
             // 

@@ -4,7 +4,7 @@ namespace Nimble.Snippets {
     using System.Drawing;
     using System.Windows.Forms;
 
-    public partial class SnippetSummaryItem : UserControl {
+    public partial class SnippetSummaryItem : UserControl, IReorderable {
         Model.Settings Settings;
 
         bool reorderMode;

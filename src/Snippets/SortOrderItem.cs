@@ -3,7 +3,7 @@ namespace Nimble.Snippets {
     using System.Windows.Forms;
     using System.Drawing;
 
-    public partial class SortOrderItem : UserControl {
+    public partial class SortOrderItem : UserControl, IReorderable {
 
         Model.SortSettings SortSettings;
 

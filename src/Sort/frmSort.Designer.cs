@@ -98,7 +98,6 @@ namespace Nimble.Sort {
             this.chkReorder.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.toolTip1.SetToolTip(this.chkReorder, "Drag terms to reorder them, or delete them");
             this.chkReorder.UseVisualStyleBackColor = true;
-            this.chkReorder.CheckedChanged += new System.EventHandler(this.chkReorder_CheckedChanged);
             // 
             // btnOK
             // 

@@ -15,6 +15,7 @@ namespace Nimble.Sort {
         /// SortSettings, so a cancel leaves the settings as they were.
         /// </summary>
         List<SortItem> SortItems;
+        ItemReorder<SortOrderItem> Reorder;
 
         public bool DarkMode { get; }
 
@@ -30,6 +31,7 @@ namespace Nimble.Sort {
             if(SortItems.Count == 0) {
                 SortItems.Add(new SortItem(0) { ColIndex = 0 });
             }
+            Reorder = new ItemReorder<SortOrderItem>(flowPanel, chkReorder, DarkMode, SortItems, RefreshFirstTerm);
 
             chkSortHeaderRow.Checked = sortSettings.SortHeaderRow;
             chkCaseSensitive.Checked = sortSettings.SortCaseSensitive;
@@ -58,27 +60,8 @@ namespace Nimble.Sort {
 
         void AddItem(SortItem sortItem) {
             var item = new SortOrderItem(sortItem, Icon, SortSettings, ColumnHeadings, DarkMode);
-            item.Width = flowPanel.ClientSize.Width - flowPanel.Padding.Horizontal - item.Margin.Horizontal - SystemInformation.VerticalScrollBarWidth;
-            item.ReorderMode = chkReorder.Checked;
             item.Deleted += Item_Deleted;
-            item.MouseDown += Item_MouseDown;
-            item.DragEnter += Item_DragOver;
-            item.DragOver += Item_DragOver;
-            item.DragLeave += Item_DragLeave;
-            item.DragDrop += Item_DragDrop;
-            EnableDrop(item);
-            flowPanel.Controls.Add(item);
-        }
-
-        /// <summary>
-        /// The item forwards its children's drag events as its own, and a child under the pointer
-        /// only receives them when it takes drops itself.
-        /// </summary>
-        static void EnableDrop(Control control) {
-            control.AllowDrop = true;
-            foreach(Control child in control.Controls) {
-                EnableDrop(child);
-            }
+            Reorder.Add(item);
         }
 
         /// <summary>
@@ -96,76 +79,6 @@ namespace Nimble.Sort {
             flowPanel.Controls.Remove(item);
             item.Dispose();
             RefreshFirstTerm();
-        }
-
-        void Item_MouseDown(object sender, MouseEventArgs e) {
-            if(!chkReorder.Checked || e.Button != MouseButtons.Left) {
-                return;
-            }
-
-            var item = (SortOrderItem)sender;
-            item.Style = Style.Dragged;
-            // Under Mono a new border style recreates the item's window, which loses the capture
-            // the press gave it; without it the drag never sees the button go up.
-            item.Capture = true;
-            // Returns once the item is dropped or the drag is given up.
-            item.DoDragDrop(item, DragDropEffects.Move);
-            foreach(SortOrderItem other in flowPanel.Controls) {
-                other.Style = Style.Normal;
-            }
-        }
-
-        void Item_DragOver(object sender, DragEventArgs e) {
-            var dragged = e.Data.GetData(typeof(SortOrderItem)) as SortOrderItem;
-            if(dragged == null) {
-                e.Effect = DragDropEffects.None;
-                return;
-            }
-
-            e.Effect = DragDropEffects.Move;
-            if(sender != dragged) {
-                ((SortOrderItem)sender).Style = Style.DragOver;
-            }
-        }
-
-        void Item_DragLeave(object sender, EventArgs e) {
-            var item = (SortOrderItem)sender;
-            // Under Mono the DragOver border recreates the item's window, which raises a leave
-            // while the pointer is still over the item. Acting on it would flicker the style and
-            // lose the drop.
-            if(item.ClientRectangle.Contains(item.PointToClient(MousePosition))) {
-                return;
-            }
-
-            if(item.Style == Style.DragOver) {
-                item.Style = Style.Normal;
-            }
-        }
-
-        /// <summary>
-        /// The dragged term takes the place of the one it is dropped on.
-        /// </summary>
-        void Item_DragDrop(object sender, DragEventArgs e) {
-            var target = (SortOrderItem)sender;
-            var dragged = e.Data.GetData(typeof(SortOrderItem)) as SortOrderItem;
-            target.Style = Style.Normal;
-            if(dragged == null || dragged == target) {
-                return;
-            }
-
-            var index = flowPanel.Controls.GetChildIndex(target);
-            SortItems.RemoveAt(flowPanel.Controls.GetChildIndex(dragged));
-            SortItems.Insert(index, dragged.SortItem);
-            flowPanel.Controls.SetChildIndex(dragged, index);
-            RefreshFirstTerm();
-        }
-
-        void chkReorder_CheckedChanged(object sender, EventArgs e) {
-            chkReorder.BackColor = Nimble.Style.Helper.GetBackColor(
-                chkReorder.Checked ? Nimble.Style.ItemClass.MenuHover : Nimble.Style.ItemClass.Menu, DarkMode);
-            foreach(SortOrderItem item in flowPanel.Controls) {
-                item.ReorderMode = chkReorder.Checked;
-            }
         }
 
         void btnAdd_Click(object sender, EventArgs e) {
