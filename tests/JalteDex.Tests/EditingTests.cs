@@ -130,7 +130,7 @@ namespace JalteDex.Tests
 
         [Theory]
         [InlineData(false, false, "1 False Number", "n,v\nb,10\na,9\nc,1", "n,v\nc,1\na,9\nb,10")]
-        [InlineData(false, false, "1 True Number", "n,v\nb,10\na,9\nc,1", "n,v\nb,10\na,9\nc,1")]
+        [InlineData(false, false, "1 True Number", "n,v\nd,x\nb,10\na,9\nc,1", "n,v\nb,10\na,9\nc,1\nd,x")]
         [InlineData(true, false, "0 False Text", "n,v\nb,1\nA,2", "A,2\nb,1\nn,v")]
         [InlineData(true, true, "0 True Text", "a\nB\nb", "b\na\nB")]
         [InlineData(true, false, "1 False Date 0 True Text", "x,2021-03-01\ny,2020-12-31\nz,2020-12-31", "z,2020-12-31\ny,2020-12-31\nx,2021-03-01")]
