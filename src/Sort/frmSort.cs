@@ -26,10 +26,10 @@ namespace Nimble.Sort {
             ColumnHeadings = columnHeadings;
 
             SortItems = (sortSettings.SortItems ?? new List<SortItem>())
-                .Select(s => new SortItem(s.index) { ColIndex = s.ColIndex, Descending = s.Descending, SortAs = s.SortAs })
+                .Select(s => new SortItem(s.index) { ColIndex = Column(s.ColIndex), Descending = s.Descending, SortAs = s.SortAs })
                 .ToList();
             if(SortItems.Count == 0) {
-                SortItems.Add(new SortItem(0) { ColIndex = 0 });
+                SortItems.Add(new SortItem(0) { ColIndex = Column(0) });
             }
             Reorder = new ItemReorder<SortOrderItem>(flowPanel, chkReorder, DarkMode, SortItems, RefreshFirstTerm);
 
@@ -46,6 +46,11 @@ namespace Nimble.Sort {
                 btnOK.TextImageRelation = TextImageRelation.TextBeforeImage;
             }
         }
+
+        /// <summary>
+        /// A term shows no column (-1) where the headings have no such column.
+        /// </summary>
+        int Column(int colIndex) => colIndex < (ColumnHeadings?.Length ?? 0) ? colIndex : -1;
 
         /// <summary>
         /// Items are made here rather than in the constructor, so they get the Icon the caller
@@ -82,7 +87,7 @@ namespace Nimble.Sort {
         }
 
         void btnAdd_Click(object sender, EventArgs e) {
-            var sortItem = new SortItem(SortItems.Count) { ColIndex = 0 };
+            var sortItem = new SortItem(SortItems.Count) { ColIndex = Column(0) };
             SortItems.Add(sortItem);
             AddItem(sortItem);
             RefreshFirstTerm();

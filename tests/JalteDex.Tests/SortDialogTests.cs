@@ -75,6 +75,29 @@ namespace JalteDex.Tests
             Assert.Equal("0+Text", Terms(settings));
         }
 
+        /// <summary>
+        /// Empty data gives no headings, and a saved term may name a column the data no longer
+        /// has: such terms, and those added, show no column and sort by the whole row.
+        /// </summary>
+        [Theory]
+        [InlineData(null, null)]
+        [InlineData("Name Age", 3)]
+        public void TermsWithoutTheirColumnShowNone(string headings, int? savedColumn)
+        {
+            var settings = new SortSettings();
+            if (savedColumn != null)
+                settings.SortItems = new List<SortItem> { new SortItem(0) { ColIndex = savedColumn.Value } };
+            using var form = new frmSort(settings, headings?.Split(' '), false, "Data", false);
+            form.Shown += (s, e) =>
+            {
+                ((Button)Find(form, "btnAdd")).PerformClick();
+                ((Button)Find(form, "btnOK")).PerformClick();
+            };
+
+            Assert.Equal(DialogResult.OK, form.ShowDialog());
+            Assert.Equal(headings == null ? "-1+Text -1+Text" : "-1+Text 0+Text", Terms(settings));
+        }
+
         static void Raise(Control control, string method, EventArgs e) =>
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
     }
