@@ -123,7 +123,7 @@ namespace Nimble
 
         private void btnCopy_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(txtCommandLine.Text);
+            Clipboard.SetDataObject(txtCommandLine.Text, true);
         }
 
         private void btnClose_Click(object sender, EventArgs e)

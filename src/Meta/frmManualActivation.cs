@@ -103,17 +103,17 @@ namespace Nimble.Meta
 
         private void btnCopyCode_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(txtUniqueCode.Text);
+            Clipboard.SetDataObject(txtUniqueCode.Text, true);
         }
 
         private void btnCopyName_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(txtMachineName.Text);
+            Clipboard.SetDataObject(txtMachineName.Text, true);
         }
 
         private void btnCopyUrl_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(Url);
+            Clipboard.SetDataObject(Url, true);
         }
 
         private void lnkReadMe_LinkClicked(

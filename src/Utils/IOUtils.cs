@@ -367,8 +367,8 @@ namespace Nimble.Utils
 
         public static void NormalizeClipboardEOL(String from, String to)
         {
-            Clipboard.SetText(
-                Clipboard.GetText().NormalizeStringEOL(from, to)
+            Clipboard.SetDataObject(
+                Clipboard.GetText().NormalizeStringEOL(from, to), true
                 );
         }
 

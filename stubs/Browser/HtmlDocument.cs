@@ -239,7 +239,15 @@ namespace System.Windows.Forms
     {
         public string GetData(string format)
         {
-            return Clipboard.GetText();
+            try
+            {
+                return Clipboard.GetText();
+            }
+            catch (Exception)
+            {
+                // Mono may fail to read another program's text; the engine answers "" for no text.
+                return "";
+            }
         }
 
         public bool SetData(string format, string text)
@@ -247,7 +255,7 @@ namespace System.Windows.Forms
             if (string.IsNullOrEmpty(text))
                 Clipboard.Clear();
             else
-                Clipboard.SetText(text);
+                Clipboard.SetDataObject(text, true);
             return true;
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -79,6 +80,27 @@ namespace JalteDex.Tests
             Call(main, "SelectAll");
             Call(main, "Delete");
             Assert.Equal("", Text(main, "Pattern"));
+            Close(main);
+        }
+
+        /// <summary>
+        /// After a copy of its own, the program still pastes what another program copied, and
+        /// normalises its line breaks.
+        /// </summary>
+        [Fact]
+        public void PasteTakesAnotherProgramsTextAfterACopy()
+        {
+            var main = Open("a", "hello");
+            Focus(main, "txtPattern");
+            Call(main, "SelectAll");
+            Call(main, "Copy");
+            // The program's message loop sends its clipboard requests to X before another program copies.
+            Application.DoEvents();
+            Process.Start(new ProcessStartInfo("sh", "-c \"printf 'x\\ny' | xclip -selection clipboard\"") { UseShellExecute = false }).WaitForExit();
+            Call(main, "Paste");
+            Assert.Equal("x\ny", Text(main, "Pattern"));
+            Call(main, "normaliseClipboardTornToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.Equal("x\r\ny", Clipboard.GetText());
             Close(main);
         }
 
