@@ -104,6 +104,20 @@ namespace JalteDex.Tests
             Close(main);
         }
 
+        /// <summary>
+        /// F5 in a box runs the merge when auto-preview is off.
+        /// </summary>
+        [Fact]
+        public void F5Calculates()
+        {
+            var main = Open("a", "[$row]", autoPreview: false);
+            Call(main, "SetInnerText", "txtPattern", "<$0>");
+            var box = main.Controls.Find("webBrowser1", true)[0].Controls[0].Controls.OfType<TextBox>().First(t => t.Text == "<$0>");
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.F5) });
+            Assert.Equal("<a>\n", Text(main, "Results"));
+            Close(main);
+        }
+
         [Fact]
         public void ClearsAndInserts()
         {
