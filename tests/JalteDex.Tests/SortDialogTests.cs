@@ -77,7 +77,7 @@ namespace JalteDex.Tests
 
         /// <summary>
         /// Empty data gives no headings, and a saved term may name a column the data no longer
-        /// has: such terms, and those added, show no column and sort by the whole row.
+        /// has: such terms show no column (the whole row), as does a term added with no headings.
         /// </summary>
         [Theory]
         [InlineData(null, null)]
