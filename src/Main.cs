@@ -96,6 +96,12 @@ namespace Nimble
                     // Loading a file replaces the content, so the session counts as clean
                     // afterwards.
                     CurrentSession.IsDirty = false;
+                    if (noun == Noun.Data)
+                        CurrentSession.DataName = fileName;
+                    if (noun == Noun.Results)
+                        CurrentSession.ResultsName = fileName;
+                    if (noun == Noun.Pattern)
+                        CurrentSession.PatternName = fileName;
                     recentFiles.Addly(noun.ToString() + "|" + fileName);
                     RefreshRecentFiles();
 
