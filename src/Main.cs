@@ -111,6 +111,9 @@ namespace Nimble
                 else
                 {
                     OpenSession(fileName);
+                    CurrentSession.SessionName = fileName;
+                    recentFiles.Addly(Noun.Session + "|" + fileName);
+                    RefreshRecentFiles();
                     return true;
                 }
             }
