@@ -231,6 +231,7 @@ namespace Nimble
                 HtmlDocument doc = webBrowser1.Document;
                 sess.Data = doc.GetElementById("txtData").InnerText;
                 sess.Pattern = doc.GetElementById("txtPattern").InnerText;
+                sess.WhereClause = doc.GetElementById("txtWhere").GetAttribute("value");
 
                 Persister.SaveObjectToXmlFile(fileName, sess);
 

@@ -26,6 +26,12 @@ namespace System.Windows.Forms
             set { element.SetAttribute("style", value); }
         }
 
+        public string GetAttribute(string attributeName)
+        {
+            // As in Windows' engine, "value" is the element's current value.
+            return string.Equals(attributeName, "value", StringComparison.OrdinalIgnoreCase) ? element.Value : element.GetAttribute(attributeName) ?? "";
+        }
+
         public void SetAttribute(string attributeName, string value)
         {
             element.SetAttribute(attributeName, value);

@@ -17,7 +17,7 @@ namespace JalteDex.Tests
     /// </summary>
     public class EditingTests
     {
-        private static Main Open(string data, string pattern = "[$row]", string col = ",", bool autoPreview = true)
+        internal static Main Open(string data, string pattern = "[$row]", string col = ",", bool autoPreview = true)
         {
             var settings = Defaults.GetDefaultSettings();
             settings.InputData = data;
@@ -33,7 +33,7 @@ namespace JalteDex.Tests
             return main;
         }
 
-        private static object Call(Main main, string method, params object[] args)
+        internal static object Call(Main main, string method, params object[] args)
         {
             return typeof(Main).GetMethods(BindingFlags.Instance | BindingFlags.NonPublic)
                 .First(m => m.Name == method && m.GetParameters().Length == args.Length)
@@ -56,7 +56,7 @@ namespace JalteDex.Tests
             element.GetType().GetMethod("Focus").Invoke(element, null);
         }
 
-        private static void Close(Main main)
+        internal static void Close(Main main)
         {
             main.Close();
             main.Dispose();
