@@ -351,8 +351,9 @@ namespace Nimble
             // ObjectForScripting must be assigned before the document loads so the page script can
             // reach CurrentSession through window.external.
             webBrowser1.ObjectForScripting = CurrentSession;
-            StreamReader sr = new StreamReader(Nimble.Utils.Resources.GetEmbeddedFileStream("wscg.htm"));
-            var webControlSkeleton = sr.ReadToEnd();
+            string webControlSkeleton;
+            using (StreamReader sr = new StreamReader(Nimble.Utils.Resources.GetEmbeddedFileStream("wscg.htm")))
+                webControlSkeleton = sr.ReadToEnd();
             // Singleline lets the lazy group span newlines and stop at the first closing style
             // tag. The style block is captured before dark mode is applied, so later theme
             // switches start from the unaltered styles.
