@@ -481,7 +481,17 @@ namespace Nimble.Utils
             UpdateDetails updateDetails = CheckForUpdates();
             if (updateDetails.UpdateRecommended)
             {
-                DownloadUpdate(updateDetails);
+                try
+                {
+                    DownloadUpdate(updateDetails);
+                }
+                catch (Exception exc)
+                {
+                    Log.WriteLine(exc, "Error during download/unzip of update");
+                    updateDetails.Error = true;
+                    updateDetails.ErrorMessage = exc.ToString();
+                    updateDetails.Message = exc.Message;
+                }
             }
             return updateDetails;
         }

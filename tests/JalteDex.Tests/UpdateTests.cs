@@ -13,8 +13,8 @@ namespace JalteDex.Tests
     {
         /// <summary>
         /// Check for updates against the stand-in server: a newer version is downloaded and unpacked
-        /// into the program's folder, the same version is up to date, and with no server the check
-        /// reports a problem that the log explains.
+        /// into the program's folder, the same version is up to date, and with no server or no
+        /// updater the check reports a problem that the log explains.
         /// </summary>
         [Fact]
         public void CheckUsesTheServersAnswer()
@@ -41,9 +41,16 @@ namespace JalteDex.Tests
 
                 Assert.Equal("updated 3.0.1.0", Check(domain, dir, port, "3.0.1.0"));
                 Assert.Equal("new", File.ReadAllText(Path.Combine(app, "new.txt")));
+                // An updater that cannot be written is a problem reported, not the program's end.
+                File.Delete(updater);
+                Directory.CreateDirectory(updater);
+                var unwritable = Check(domain, dir, port, "3.0.1.0");
+                Directory.Delete(updater);
+                Assert.Equal("error", unwritable);
                 Assert.Equal("up to date", Check(domain, dir, port, "3.0.0.0"));
                 Assert.Equal("error", Check(domain, dir, port, null));
                 Assert.Contains("Error during check next update version", File.ReadAllText(Path.Combine(dir, "update.log")));
+                Assert.Contains("Error during download/unzip of update", File.ReadAllText(Path.Combine(dir, "update.log")));
             }
             finally
             {
