@@ -461,8 +461,9 @@ namespace Nimble.Utils
             processStartInfo.Arguments = String.Format(@" --url=""{0}"" --unzip --path=""{1}""", url, loc);
             processStartInfo.FileName = Path.Combine(tempPath, updaterApp);
             var process = Process.Start(processStartInfo);
+            var errorRead = process.StandardError.ReadToEndAsync();
             var standardOutput = process.StandardOutput.ReadToEnd();
-            var errorOutput = process.StandardError.ReadToEnd();
+            var errorOutput = errorRead.Result;
             process.WaitForExit();
             if (process.ExitCode > 0)
             {
