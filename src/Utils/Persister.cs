@@ -43,7 +43,7 @@ namespace Nimble.Utils
             }
             XmlSerializer serializer = new XmlSerializer(type);
 
-            using (FileStream stream = new FileStream(xmlFileName, FileMode.Open))
+            using (FileStream stream = new FileStream(xmlFileName, FileMode.Open, FileAccess.Read))
             {
                 using (XmlTextReader reader = new XmlTextReader(stream))
                 {
