@@ -66,7 +66,7 @@ namespace Nimble.Utils
 
         public static void ShowLog()
         {
-            ShowLog(Log.LogFilename);
+            ShowLog(Log.LogFilename ?? Log.DefaultLogFilename);
         }
 
         public static void ShowLog(string fileName)
