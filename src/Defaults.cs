@@ -227,7 +227,7 @@ $row.trim().replace(/^#+/g,'').trim().replace(/[ ,()!:\\]/g,'-').replace(/[-]+/g
    .replace( /\u00BC/g, '1/4')
    .replace( /\u00BD/g, '1/2')
    .replace( /\u00BE/g, '3/4')
-   .replace(/[\u02DC|\u00A0]/g, ' ')
+   .replace(/[\u02DC\u00A0]/g, ' ')
 %>",
                     VersionUpdated = "3.0.0.0"
                 }
