@@ -106,7 +106,7 @@ namespace Nimble.Snippets {
                 return;
             }
 
-            var form = new SnippetEditor((List<Model.Snippet>)null, Snippet, null, Settings, DarkMode);
+            using var form = new SnippetEditor((List<Model.Snippet>)null, Snippet, null, Settings, DarkMode);
             form.Icon = Icon;
             form.StartPosition = FormStartPosition.CenterParent;
 

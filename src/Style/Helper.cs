@@ -423,7 +423,8 @@ namespace Nimble.Style
             {
                 // The tick runs from (9,9) down to (11,11), then up to (15,7), shifted by the
                 // offsets.
-                g.DrawLines(new Pen(GetColor(TextClass.Control, DarkMode))
+                using (var pen = new Pen(GetColor(TextClass.Control, DarkMode)))
+                    g.DrawLines(pen
                     , new Point[] { new Point(9 + xoffset, 9 + yoffset)
                         , new Point(11 + xoffset, 11 + yoffset)
                         , new Point(15 + xoffset, 7 + yoffset) });
