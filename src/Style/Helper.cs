@@ -13,11 +13,10 @@ namespace Nimble.Style
         public static bool UseDarkMode(string theme)
         {
             // The registry is read even when the theme string makes the answer fixed.
-            bool b = IsWindowsUsingDarkMode();
+            bool windowsDarkMode = IsWindowsUsingDarkMode();
             // Only the exact strings "Dark Theme" and "System Theme" are recognised,
             // case-sensitively. Any other value, including null or empty, gives light mode.
-            b = theme == "Dark Theme" || (theme == "System Theme" && b);
-            return b;
+            return theme == "Dark Theme" || (theme == "System Theme" && windowsDarkMode);
         }
         /// <summary>
         /// Fills the help HTML's colour placeholders with literal values, because the page is given
@@ -54,9 +53,9 @@ namespace Nimble.Style
         /// </summary>
         public static bool IsWindowsUsingDarkMode()
         {
-            var hKey = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Themes\Personalize";
-            var subKey = "AppsUseLightTheme";
-            var lightTheme = Registry.GetValue(hKey, subKey, null);
+            var keyName = @"HKEY_CURRENT_USER\Software\Microsoft\Windows\CurrentVersion\Themes\Personalize";
+            var valueName = "AppsUseLightTheme";
+            var lightTheme = Registry.GetValue(keyName, valueName, null);
             // Registry.GetValue returns the supplied default, null, when the value is absent, and
             // null when the key is absent. Either case means light mode.
             if (lightTheme == null) { return false; }
@@ -69,55 +68,55 @@ namespace Nimble.Style
             return i == 0;
         }
         // -- COLORS
-        public static Color GetBackColor(ItemClass itemClass, bool d)
+        public static Color GetBackColor(ItemClass itemClass, bool darkMode)
         {
             switch (itemClass)
             {
                 case ItemClass.Form:
-                    return d ? Color.FromArgb(32, 32, 32) : SystemColors.Window;
+                    return darkMode ? Color.FromArgb(32, 32, 32) : SystemColors.Window;
                 case ItemClass.Panel1Color1:
-                    return d ? Color.FromArgb(64, 64, 64) : Color.White;
+                    return darkMode ? Color.FromArgb(64, 64, 64) : Color.White;
                 case ItemClass.Panel1Color2:
-                    return d ? Color.FromArgb(32, 32, 32) : Color.WhiteSmoke;
+                    return darkMode ? Color.FromArgb(32, 32, 32) : Color.WhiteSmoke;
                 case ItemClass.Panel2Color1:
-                    return d ? Color.FromArgb(32, 32, 32) : Color.WhiteSmoke;
+                    return darkMode ? Color.FromArgb(32, 32, 32) : Color.WhiteSmoke;
                 case ItemClass.Panel2Color2:
-                    return d ? Color.Black : Color.Gainsboro;
+                    return darkMode ? Color.Black : Color.Gainsboro;
 
                 case ItemClass.Control:
-                    return d ? Color.FromArgb(51, 51, 55) : Color.FromArgb(232, 232, 232);
+                    return darkMode ? Color.FromArgb(51, 51, 55) : Color.FromArgb(232, 232, 232);
 
                 case ItemClass.MenuBorder:
-                    return d ? Color.FromArgb(51, 51, 52) : Color.FromArgb(128, 186, 234);
+                    return darkMode ? Color.FromArgb(51, 51, 52) : Color.FromArgb(128, 186, 234);
                 case ItemClass.Menu:
-                    return d ? Color.FromArgb(27, 27, 28) : Color.FromArgb(248, 248, 248);
+                    return darkMode ? Color.FromArgb(27, 27, 28) : Color.FromArgb(248, 248, 248);
                 case ItemClass.MenuHover:
-                    return d ? Color.FromArgb(62, 62, 64) : Color.FromArgb(179, 215, 243);
+                    return darkMode ? Color.FromArgb(62, 62, 64) : Color.FromArgb(179, 215, 243);
 
                 case ItemClass.Panel:
-                    return d ? Color.FromArgb(45, 45, 48) : Color.FromArgb(242, 242, 242);
+                    return darkMode ? Color.FromArgb(45, 45, 48) : Color.FromArgb(242, 242, 242);
                 case ItemClass.SeparatorDark:
-                    return d ? Color.FromArgb(67, 67, 70) : Color.FromArgb(189, 189, 189);
+                    return darkMode ? Color.FromArgb(67, 67, 70) : Color.FromArgb(189, 189, 189);
 
                 case ItemClass.ActiveButton:
-                    return d ? Color.FromArgb(0, 122, 204) : Color.FromArgb(128, 188, 235);
+                    return darkMode ? Color.FromArgb(0, 122, 204) : Color.FromArgb(128, 188, 235);
 
                 case ItemClass.InActiveButton:
-                    return d ? Color.FromArgb(0, 61, 102) : Color.FromArgb(200, 220, 235);
+                    return darkMode ? Color.FromArgb(0, 61, 102) : Color.FromArgb(200, 220, 235);
                 case ItemClass.ControlBorder:
                     // In light mode the control border is near-black, unlike the light greys used
                     // for the other light backgrounds.
-                    return d ? Color.FromArgb(67, 67, 70) : Color.FromArgb(32, 32, 32);
+                    return darkMode ? Color.FromArgb(67, 67, 70) : Color.FromArgb(32, 32, 32);
 
                 case ItemClass.InfoPanel:
-                    return d ? Color.FromArgb(50, 50, 10) : Color.FromArgb(250, 250, 210);
+                    return darkMode ? Color.FromArgb(50, 50, 10) : Color.FromArgb(250, 250, 210);
 
                 case ItemClass.PaymentButton:
-                    return d ? Color.DarkMagenta : Color.Magenta;
+                    return darkMode ? Color.DarkMagenta : Color.Magenta;
                 case ItemClass.PaymentButtonMouseOver:
-                    return d ? Color.Magenta : Color.Violet;
+                    return darkMode ? Color.Magenta : Color.Violet;
 
-                // The default case ignores d, so a new ItemClass value added without a case here
+                // The default case ignores darkMode, so a new ItemClass value added without a case here
                 // stays light in dark mode.
                 default: return SystemColors.Window;
             }
@@ -125,28 +124,28 @@ namespace Nimble.Style
         /// <summary>
         /// Text colour per class. Unknown classes get the same colour as Code.
         /// </summary>
-        public static Color GetColor(TextClass textClass, bool d)
+        public static Color GetColor(TextClass textClass, bool darkMode)
         {
             switch (textClass)
             {
                 case TextClass.Control:
                     // The dark-mode text colour has alpha 220, so it is slightly translucent over
                     // its background. The light-mode colour is fully opaque.
-                    return d ? Color.FromArgb(220, 225, 215, 218) : Color.FromArgb(14, 14, 14);
+                    return darkMode ? Color.FromArgb(220, 225, 215, 218) : Color.FromArgb(14, 14, 14);
                 case TextClass.Logo:
-                    return d ? Color.LightGray : Color.DimGray;
+                    return darkMode ? Color.LightGray : Color.DimGray;
                 case TextClass.PaymentButton:
-                    return d ? Color.White : Color.Black;
+                    return darkMode ? Color.White : Color.Black;
                 case TextClass.SectionHeading:
-                    return d ? Color.LightGray : Color.DimGray;
+                    return darkMode ? Color.LightGray : Color.DimGray;
                 case TextClass.Link:
-                    return d ? Color.LightBlue : Color.Blue;
+                    return darkMode ? Color.LightBlue : Color.Blue;
                 case TextClass.Code:
                     // Code text uses the same colours as the default case, so Code differs from
                     // unlisted classes only by font.
-                    return d ? Color.FromArgb(220, 255, 255, 255) : Color.Black;
+                    return darkMode ? Color.FromArgb(220, 255, 255, 255) : Color.Black;
                 default:
-                    return d ? Color.FromArgb(220, 255, 255, 255) : Color.Black;
+                    return darkMode ? Color.FromArgb(220, 255, 255, 255) : Color.Black;
             }
         }
         /// <summary>
@@ -193,33 +192,32 @@ namespace Nimble.Style
         internal static ToolStripRenderer GetRenderer(SizeF scaling, bool darkMode)
         {
             // Square corners are used in both modes.
-            var t = new CustomRenderer(darkMode, scaling) { RoundedEdges = false };
-            return t;
+            return new CustomRenderer(darkMode, scaling) { RoundedEdges = false };
         }
         /// <summary>
         /// Sets menu and tool strip item colours recursively through every drop-down level. A
         /// hosted TextBox also gets control colours, because the hosted control does not inherit
         /// the item's ForeColor.
         /// </summary>
-        internal static void SetColors(bool darkMode, ToolStripItem toolStrip1)
+        internal static void SetColors(bool darkMode, ToolStripItem item)
         {
-            toolStrip1.ForeColor = GetColor(TextClass.Control, darkMode);
+            item.ForeColor = GetColor(TextClass.Control, darkMode);
             // Only a TextBox inside a host is restyled. Other hosted controls keep their own
             // colours.
-            if (toolStrip1 is ToolStripControlHost a)
+            if (item is ToolStripControlHost host)
             {
-                if (a.Control is TextBox c)
+                if (host.Control is TextBox c)
                 {
                     c.ForeColor = GetColor(TextClass.Control, darkMode);
                     c.BackColor = GetBackColor(ItemClass.Control, darkMode);
                 }
             }
             // A leaf item has no drop-down items, so the recursion ends there.
-            if (toolStrip1 is ToolStripDropDownItem b)
+            if (item is ToolStripDropDownItem dropDown)
             {
-                if (b.HasDropDownItems)
+                if (dropDown.HasDropDownItems)
                 {
-                    foreach (ToolStripItem c in b.DropDownItems)
+                    foreach (ToolStripItem c in dropDown.DropDownItems)
                     {
                         SetColors(darkMode, c);
                     }
@@ -229,15 +227,14 @@ namespace Nimble.Style
         /// <summary>
         /// Like SetColors for items, but it sets text colour only and ignores hosted controls.
         /// </summary>
-        internal static void SetForeColor(bool darkMode, ToolStripItem toolStrip1)
+        internal static void SetForeColor(bool darkMode, ToolStripItem item)
         {
-            toolStrip1.ForeColor = GetColor(TextClass.Control, darkMode);
-            if (toolStrip1 is ToolStripDropDownItem)
+            item.ForeColor = GetColor(TextClass.Control, darkMode);
+            if (item is ToolStripDropDownItem dropDown)
             {
-                var b = toolStrip1 as ToolStripDropDownItem;
-                if (b.HasDropDownItems)
+                if (dropDown.HasDropDownItems)
                 {
-                    foreach (ToolStripItem c in b.DropDownItems)
+                    foreach (ToolStripItem c in dropDown.DropDownItems)
                     {
                         SetForeColor(darkMode, c);
                     }
@@ -399,7 +396,6 @@ namespace Nimble.Style
                 // XOffset 2 and YOffset 4. The int casts truncate, so at 1.25 the offsets are
                 // (int)1.5 = 1 and (int)2.5 = 2.
                 int CheckSelectorSize = 4 + (int)(16f * DisplayScaleFactor.Height);
-                int WidthHeight = CheckSelectorSize;
                 int XOffset = (int)((DisplayScaleFactor.Height * 2) - 1);
                 int YOffset = (int)((DisplayScaleFactor.Height * 6) - 5);
 
@@ -408,7 +404,7 @@ namespace Nimble.Style
                 var col = !e.Item.Selected ? ColorTable.CheckBackground : ColorTable.CheckSelectedBackground;
                 // The box starts at (3,1) relative to the item's own graphics. Only its size
                 // scales; its origin does not.
-                Rectangle Box = new Rectangle(3, 1, WidthHeight, CheckSelectorSize);
+                Rectangle Box = new Rectangle(3, 1, CheckSelectorSize, CheckSelectorSize);
 
                 using (SolidBrush br = new SolidBrush(col))
                 {
@@ -449,17 +445,17 @@ namespace Nimble.Style
             }
         }
         /// <summary>
-        /// Professional colour table in which every overridden colour switches on D. Many entries
+        /// Professional colour table in which every overridden colour switches on DarkMode. Many entries
         /// delegate to Helper.GetBackColor, so a palette change there also changes menus and tool
         /// strips. Colours not overridden come from the base table in both modes.
         /// </summary>
         private class CustomProfessionalColors : ProfessionalColorTable
         {
-            public bool D { get; }
+            public bool DarkMode { get; }
 
             public CustomProfessionalColors(bool darkMode)
             {
-                this.D = darkMode;
+                this.DarkMode = darkMode;
             }
 
             /// <summary>
@@ -469,7 +465,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(255, 255, 255) : Color.FromArgb(0, 0, 0);
+                    return this.DarkMode ? Color.FromArgb(255, 255, 255) : Color.FromArgb(0, 0, 0);
                 }
             }
 
@@ -477,7 +473,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(255, 255, 255) : Color.FromArgb(0, 0, 0);
+                    return this.DarkMode ? Color.FromArgb(255, 255, 255) : Color.FromArgb(0, 0, 0);
                 }
             }
 
@@ -485,7 +481,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(255, 255, 255) : Color.FromArgb(0, 0, 0);
+                    return this.DarkMode ? Color.FromArgb(255, 255, 255) : Color.FromArgb(0, 0, 0);
                 }
             }
 
@@ -493,7 +489,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(74, 40, 12) : Color.FromArgb(181, 215, 243);
+                    return this.DarkMode ? Color.FromArgb(74, 40, 12) : Color.FromArgb(181, 215, 243);
                 }
             }
 
@@ -501,7 +497,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(255, 135, 40) : Color.FromArgb(0, 120, 215);
+                    return this.DarkMode ? Color.FromArgb(255, 135, 40) : Color.FromArgb(0, 120, 215);
                 }
             }
 
@@ -509,7 +505,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(255, 135, 40) : Color.FromArgb(0, 120, 215);
+                    return this.DarkMode ? Color.FromArgb(255, 135, 40) : Color.FromArgb(0, 120, 215);
                 }
             }
 
@@ -521,7 +517,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.ActiveButton, this.D);
+                    return Helper.GetBackColor(ItemClass.ActiveButton, this.DarkMode);
                 }
             }
 
@@ -529,7 +525,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.ActiveButton, this.D);
+                    return Helper.GetBackColor(ItemClass.ActiveButton, this.DarkMode);
                 }
             }
 
@@ -537,7 +533,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.ActiveButton, this.D);
+                    return Helper.GetBackColor(ItemClass.ActiveButton, this.DarkMode);
                 }
             }
 
@@ -545,7 +541,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.ActiveButton, this.D);
+                    return Helper.GetBackColor(ItemClass.ActiveButton, this.DarkMode);
                 }
             }
 
@@ -553,7 +549,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.ActiveButton, this.D);
+                    return Helper.GetBackColor(ItemClass.ActiveButton, this.DarkMode);
                 }
             }
 
@@ -565,7 +561,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -573,7 +569,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, this.DarkMode);
                 }
             }
 
@@ -581,7 +577,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, this.DarkMode);
                 }
             }
 
@@ -589,7 +585,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, this.DarkMode);
                 }
             }
 
@@ -597,7 +593,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(74, 40, 12) : Color.FromArgb(181, 215, 243);
+                    return this.DarkMode ? Color.FromArgb(74, 40, 12) : Color.FromArgb(181, 215, 243);
                 }
             }
 
@@ -605,7 +601,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(255, 135, 40) : Color.FromArgb(0, 120, 215);
+                    return this.DarkMode ? Color.FromArgb(255, 135, 40) : Color.FromArgb(0, 120, 215);
                 }
             }
 
@@ -616,7 +612,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, this.D);
+                    return Helper.GetBackColor(ItemClass.Panel, this.DarkMode);
                 }
             }
 
@@ -624,7 +620,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, this.DarkMode);
                 }
             }
 
@@ -632,7 +628,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, this.DarkMode);
                 }
             }
 
@@ -640,7 +636,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(71, 71, 71) : Color.FromArgb(184, 184, 184);
+                    return this.DarkMode ? Color.FromArgb(71, 71, 71) : Color.FromArgb(184, 184, 184);
                 }
             }
 
@@ -648,7 +644,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(0, 0, 0) : Color.FromArgb(255, 255, 255);
+                    return this.DarkMode ? Color.FromArgb(0, 0, 0) : Color.FromArgb(255, 255, 255);
                 }
             }
 
@@ -656,7 +652,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -664,7 +660,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -672,7 +668,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -680,7 +676,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(6, 6, 6) : Color.FromArgb(249, 249, 249);
+                    return this.DarkMode ? Color.FromArgb(6, 6, 6) : Color.FromArgb(249, 249, 249);
                 }
             }
 
@@ -688,7 +684,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(13, 13, 13) : Color.FromArgb(242, 242, 242);
+                    return this.DarkMode ? Color.FromArgb(13, 13, 13) : Color.FromArgb(242, 242, 242);
                 }
             }
 
@@ -696,7 +692,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return this.D ? Color.FromArgb(10, 10, 10) : Color.FromArgb(245, 245, 245);
+                    return this.DarkMode ? Color.FromArgb(10, 10, 10) : Color.FromArgb(245, 245, 245);
                 }
             }
 
@@ -704,7 +700,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuBorder, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuBorder, this.DarkMode);
                 }
             }
 
@@ -712,7 +708,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -720,7 +716,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -728,7 +724,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -736,7 +732,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, this.D);
+                    return Helper.GetBackColor(ItemClass.Menu, this.DarkMode);
                 }
             }
 
@@ -747,7 +743,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuBorder, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuBorder, this.DarkMode);
                 }
             }
 
@@ -755,7 +751,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, this.D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, this.DarkMode);
                 }
             }
 
@@ -763,7 +759,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.MenuHover, D);
+                    return Helper.GetBackColor(ItemClass.MenuHover, DarkMode);
                 }
             }
 
@@ -771,7 +767,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, D);
+                    return Helper.GetBackColor(ItemClass.Panel, DarkMode);
                 }
             }
 
@@ -779,7 +775,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, D);
+                    return Helper.GetBackColor(ItemClass.Panel, DarkMode);
                 }
             }
 
@@ -787,7 +783,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(10, 10, 10) : Color.FromArgb(245, 245, 245);
+                    return DarkMode ? Color.FromArgb(10, 10, 10) : Color.FromArgb(245, 245, 245);
                 }
             }
 
@@ -795,7 +791,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(95, 95, 95) : Color.FromArgb(160, 160, 160);
+                    return DarkMode ? Color.FromArgb(95, 95, 95) : Color.FromArgb(160, 160, 160);
                 }
             }
 
@@ -803,7 +799,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(13, 13, 13) : Color.FromArgb(242, 242, 242);
+                    return DarkMode ? Color.FromArgb(13, 13, 13) : Color.FromArgb(242, 242, 242);
                 }
             }
 
@@ -811,7 +807,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
+                    return DarkMode ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
                 }
             }
 
@@ -819,7 +815,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
+                    return DarkMode ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
                 }
             }
 
@@ -827,7 +823,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.SeparatorDark, D);
+                    return Helper.GetBackColor(ItemClass.SeparatorDark, DarkMode);
                 }
             }
 
@@ -839,7 +835,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, D);
+                    return Helper.GetBackColor(ItemClass.Menu, DarkMode);
                 }
             }
 
@@ -847,7 +843,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
+                    return DarkMode ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
                 }
             }
 
@@ -855,7 +851,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
+                    return DarkMode ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
                 }
             }
 
@@ -866,7 +862,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, D);
+                    return Helper.GetBackColor(ItemClass.Panel, DarkMode);
                 }
             }
 
@@ -874,7 +870,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
+                    return DarkMode ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
                 }
             }
 
@@ -882,7 +878,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
+                    return DarkMode ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
                 }
             }
 
@@ -890,7 +886,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Menu, D);
+                    return Helper.GetBackColor(ItemClass.Menu, DarkMode);
                 }
             }
 
@@ -898,7 +894,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, D);
+                    return Helper.GetBackColor(ItemClass.Panel, DarkMode);
                 }
             }
 
@@ -906,7 +902,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, D);
+                    return Helper.GetBackColor(ItemClass.Panel, DarkMode);
                 }
             }
 
@@ -914,7 +910,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return Helper.GetBackColor(ItemClass.Panel, D);
+                    return Helper.GetBackColor(ItemClass.Panel, DarkMode);
                 }
             }
 
@@ -922,7 +918,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
+                    return DarkMode ? Color.FromArgb(15, 15, 15) : Color.FromArgb(240, 240, 240);
                 }
             }
 
@@ -930,7 +926,7 @@ namespace Nimble.Style
             {
                 get
                 {
-                    return D ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
+                    return DarkMode ? Color.FromArgb(3, 3, 3) : Color.FromArgb(252, 252, 252);
                 }
             }
         }
