@@ -102,7 +102,7 @@ namespace Nimble
                         CurrentSession.ResultsName = fileName;
                     if (noun == Noun.Pattern)
                         CurrentSession.PatternName = fileName;
-                    recentFiles.Addly(noun.ToString() + "|" + fileName);
+                    recentFiles.AddAsMostRecent(noun.ToString() + "|" + fileName);
                     RefreshRecentFiles();
 
                     Say("Opened " + noun + ": " + fileName);
@@ -112,7 +112,7 @@ namespace Nimble
                 {
                     OpenSession(fileName);
                     CurrentSession.SessionName = fileName;
-                    recentFiles.Addly(Noun.Session + "|" + fileName);
+                    recentFiles.AddAsMostRecent(Noun.Session + "|" + fileName);
                     RefreshRecentFiles();
                     return true;
                 }
@@ -197,7 +197,6 @@ namespace Nimble
         {
             recentToolStripMenuItem.DropDownItems.Clear();
 
-            int count = 0;
             foreach (var fileName in recentFiles)
             {
                 // Entries have the form "Noun|path". The first part is shown as a label and the
@@ -212,7 +211,6 @@ namespace Nimble
                 // Each entry is inserted at the top, so entries enumerated later appear above
                 // earlier ones.
                 recentToolStripMenuItem.DropDownItems.Insert(0, menuItem);
-                count++;
             }
         }
 
@@ -236,7 +234,7 @@ namespace Nimble
                 Persister.SaveObjectToXmlFile(fileName, sess);
 
                 CurrentSession.SessionName = fileName;
-                recentFiles.Addly(Noun.Session + "|" + fileName);
+                recentFiles.AddAsMostRecent(Noun.Session + "|" + fileName);
                 return true;
             }
             catch (Exception ex)
@@ -499,7 +497,7 @@ namespace Nimble
                 toolTip1.SetToolTip(cb, cb.Tag.ToString());
 
             if (cb is CheckBox)
-                ((cb as CheckBox)).CheckStateChanged += (s, ex) => { ReadSettings(); RefreshFromSettings(); };
+                (cb as CheckBox).CheckStateChanged += (s, ex) => { ReadSettings(); RefreshFromSettings(); };
             else if (cb is TextBox)
             {
                 cb.ForeColor = toolStrip1.ForeColor;
@@ -785,7 +783,7 @@ namespace Nimble
             ClearAll();
         }
 
-        private void toolStripMenuItem8_Click(object sender, EventArgs e)
+        private void selectAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SelectAll();
         }
@@ -1260,17 +1258,17 @@ namespace Nimble
             // sort item. For example, two sort items give 2 * 3 + 3 = 9 arguments: target, header
             // flag, case flag, then column, descending and sort-as for each item.
             var invokePars = new object[sortSettings.SortItems.Count * 3 + 3];
-            int w = 0;
-            invokePars[w++] = target;
-            invokePars[w++] = sortSettings.SortHeaderRow;
-            invokePars[w++] = sortSettings.SortCaseSensitive;
+            int argIndex = 0;
+            invokePars[argIndex++] = target;
+            invokePars[argIndex++] = sortSettings.SortHeaderRow;
+            invokePars[argIndex++] = sortSettings.SortCaseSensitive;
             foreach (var sr in sortSettings.SortItems)
             {
-                invokePars[w++] = sr.ColIndex;
-                invokePars[w++] = sr.Descending;
+                invokePars[argIndex++] = sr.ColIndex;
+                invokePars[argIndex++] = sr.Descending;
                 // SortAs is passed as its integer value, so the script side depends on the enum's
                 // numeric order.
-                invokePars[w++] = (int)sr.SortAs;
+                invokePars[argIndex++] = (int)sr.SortAs;
             }
             webBrowser1.Document.InvokeScript("sortN", invokePars);
         }
@@ -1361,9 +1359,7 @@ namespace Nimble
             // Document is null until the first load, and resizes can come before that.
             if (webBrowser1.Document != null)
             {
-                object[] os = new object[1];
-                os[0] = this.webBrowser1.Height;
-                webBrowser1.Document.InvokeScript("setHeights", (object[])os);
+                webBrowser1.Document.InvokeScript("setHeights", new object[] { webBrowser1.Height });
             }
         }
 
@@ -1396,10 +1392,10 @@ namespace Nimble
             var s = getPattern();
             // The editor starts with the current pattern or selection. The snippet is stored only
             // if the dialog returns OK.
-            var sb = new SnippetEditor(Settings.Snippets, null, s, Settings, DarkMode) { Icon = Icon, StartPosition = FormStartPosition.CenterParent };
-            if (sb.ShowDialog(this) == DialogResult.OK)
+            var editor = new SnippetEditor(Settings.Snippets, null, s, Settings, DarkMode) { Icon = Icon, StartPosition = FormStartPosition.CenterParent };
+            if (editor.ShowDialog(this) == DialogResult.OK)
             {
-                Settings.Snippets.Add(sb.Snippet);
+                Settings.Snippets.Add(editor.Snippet);
                 RefreshSnippets();
             }
         }
@@ -1452,10 +1448,10 @@ namespace Nimble
             // Builds a cache key by folding the headings in reverse order with no separator. For
             // example, headings a, b, c give "cba". This handler runs on every paint, so the menu
             // is rebuilt only when this key differs from the one stored in the Tag.
-            string cols2Text = cols.Aggregate((a, b) => b += a);
-            if (sortByDataColumnToolStripMenuItem.Tag != null && sortByDataColumnToolStripMenuItem.Tag.ToString() == cols2Text)
+            string headingsKey = cols.Aggregate((a, b) => b + a);
+            if (sortByDataColumnToolStripMenuItem.Tag != null && sortByDataColumnToolStripMenuItem.Tag.ToString() == headingsKey)
                 return;
-            sortByDataColumnToolStripMenuItem.Tag = cols2Text;
+            sortByDataColumnToolStripMenuItem.Tag = headingsKey;
 
             sortByDataColumnToolStripMenuItem.DropDownItems.Clear();
             int i = 0;
@@ -1664,13 +1660,13 @@ namespace Nimble
 
         private string getPattern()
         {
-            var ctouc = webBrowser1.Document.InvokeScript("getPatternOrSelection");
+            var patternOrSelection = webBrowser1.Document.InvokeScript("getPatternOrSelection");
             // A null script result becomes an empty pattern.
-            if (ctouc == null)
+            if (patternOrSelection == null)
                 return "";
             // Converts CR LF to LF first, then LF to NewLine, so mixed endings come out uniform.
             // For example, "a\r\nb\nc" becomes "a\r\nb\r\nc" on Windows.
-            return ctouc.ToString()
+            return patternOrSelection.ToString()
                 .Replace("\r\n", "\n")
                 .Replace("\n", Environment.NewLine);
         }
@@ -1866,10 +1862,10 @@ namespace Nimble
 
             // Same reverse-concatenation key as for the data headings. For example, x, y give
             // "yx". It stops the result-column menu from being rebuilt on every paint.
-            string cols2Text = cols.Aggregate((a, b) => b += a);
-            if (sortByResultColumnToolStripMenuItem.Tag != null && sortByResultColumnToolStripMenuItem.Tag.ToString() == cols2Text)
+            string headingsKey = cols.Aggregate((a, b) => b + a);
+            if (sortByResultColumnToolStripMenuItem.Tag != null && sortByResultColumnToolStripMenuItem.Tag.ToString() == headingsKey)
                 return;
-            sortByResultColumnToolStripMenuItem.Tag = cols2Text;
+            sortByResultColumnToolStripMenuItem.Tag = headingsKey;
 
             sortByResultColumnToolStripMenuItem.DropDownItems.Clear();
             int i = 0;

@@ -14,7 +14,7 @@ namespace Nimble.Utils
 
         }
 
-        public static void Addly(this HashSet<string> self, string keyname)
+        public static void AddAsMostRecent(this HashSet<string> self, string keyname)
         {
             if (self == null) return;
             if (self.Contains(keyname))
