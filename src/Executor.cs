@@ -59,11 +59,10 @@ namespace Nimble
                 Unterpret(Settings.ColumnDelimiter), Unterpret(Settings.RowDelimiter), Settings.InputData ?? string.Empty, Settings.InputPattern ?? string.Empty, Settings.WhereClause ?? string.Empty
                 });
 
-                // Unset options default to true; the cast keeps both operands bool? so the
-                // argument is boxed as a nullable value.
-                webBrowser1.Document.InvokeScript("setAddLineSeparator", new object[] {Settings.OutputNewLineAfterEachRow?? (bool?)true});
-                webBrowser1.Document.InvokeScript("setTrimFields", new object[] {Settings.TrimFields ?? (bool?)true});
-                webBrowser1.Document.InvokeScript("setIgnoreEmptyRows", new object[] {Settings.IgnoreEmptyRows ?? (bool?)true});
+                // Unset options default to true.
+                webBrowser1.Document.InvokeScript("setAddLineSeparator", new object[] {Settings.OutputNewLineAfterEachRow ?? true});
+                webBrowser1.Document.InvokeScript("setTrimFields", new object[] {Settings.TrimFields ?? true});
+                webBrowser1.Document.InvokeScript("setIgnoreEmptyRows", new object[] {Settings.IgnoreEmptyRows ?? true});
                 webBrowser1.Document.InvokeScript("setTreatConsecutiveFieldDelimitersAsOne", new object[] {Settings.TreatConsecutiveFieldDelimitersAsOne});
                 webBrowser1.Document.InvokeScript("setUseQualifiers", new object[] {Settings.UseQualifiers, Settings.Qualifier});
                 webBrowser1.Document.InvokeScript("setColumnDelimiterIsRegex", new object[] {Settings.ColumnDelimiterIsRegex});

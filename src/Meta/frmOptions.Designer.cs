@@ -266,7 +266,7 @@ namespace Nimble.Meta
             this.ChkPinRowDelimIsRegex.TabIndex = 17;
             this.ChkPinRowDelimIsRegex.Text = "  ";
             this.ChkPinRowDelimIsRegex.UseVisualStyleBackColor = true;
-            this.ChkPinRowDelimIsRegex.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinRowDelimIsRegex.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkPinShowWhereClause
             // 
@@ -284,7 +284,7 @@ namespace Nimble.Meta
             this.ChkPinShowWhereClause.TabIndex = 13;
             this.ChkPinShowWhereClause.Text = "  ";
             this.ChkPinShowWhereClause.UseVisualStyleBackColor = true;
-            this.ChkPinShowWhereClause.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinShowWhereClause.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkRowDelimIsRegex
             // 
@@ -331,7 +331,7 @@ namespace Nimble.Meta
             this.ChkPinColumnDelimIsRegex.TabIndex = 15;
             this.ChkPinColumnDelimIsRegex.Text = "  ";
             this.ChkPinColumnDelimIsRegex.UseVisualStyleBackColor = true;
-            this.ChkPinColumnDelimIsRegex.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinColumnDelimIsRegex.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkAutoPreview
             // 
@@ -378,7 +378,7 @@ namespace Nimble.Meta
             this.ChkPinIgnoreEmptyRows.TabIndex = 10;
             this.ChkPinIgnoreEmptyRows.Text = "  ";
             this.ChkPinIgnoreEmptyRows.UseVisualStyleBackColor = true;
-            this.ChkPinIgnoreEmptyRows.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinIgnoreEmptyRows.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkPinOutputNewLineAfterEachRow
             // 
@@ -396,7 +396,7 @@ namespace Nimble.Meta
             this.ChkPinOutputNewLineAfterEachRow.TabIndex = 8;
             this.ChkPinOutputNewLineAfterEachRow.Text = "  ";
             this.ChkPinOutputNewLineAfterEachRow.UseVisualStyleBackColor = true;
-            this.ChkPinOutputNewLineAfterEachRow.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinOutputNewLineAfterEachRow.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkPinUseQualifiers
             // 
@@ -414,7 +414,7 @@ namespace Nimble.Meta
             this.ChkPinUseQualifiers.TabIndex = 6;
             this.ChkPinUseQualifiers.Text = "  ";
             this.ChkPinUseQualifiers.UseVisualStyleBackColor = true;
-            this.ChkPinUseQualifiers.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinUseQualifiers.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkPinTreatConsecutiveFieldDelimitersAsOne
             // 
@@ -432,7 +432,7 @@ namespace Nimble.Meta
             this.ChkPinTreatConsecutiveFieldDelimitersAsOne.TabIndex = 3;
             this.ChkPinTreatConsecutiveFieldDelimitersAsOne.Text = "  ";
             this.ChkPinTreatConsecutiveFieldDelimitersAsOne.UseVisualStyleBackColor = true;
-            this.ChkPinTreatConsecutiveFieldDelimitersAsOne.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinTreatConsecutiveFieldDelimitersAsOne.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // ChkPinTrimEachField
             // 
@@ -449,7 +449,7 @@ namespace Nimble.Meta
             this.ChkPinTrimEachField.TabIndex = 1;
             this.ChkPinTrimEachField.Text = "  ";
             this.ChkPinTrimEachField.UseVisualStyleBackColor = true;
-            this.ChkPinTrimEachField.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.ChkPinTrimEachField.CheckedChanged += new System.EventHandler(this.chkPin_CheckedChanged);
             // 
             // lblPinToToolbar
             // 

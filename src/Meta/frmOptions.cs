@@ -352,7 +352,7 @@ namespace Nimble.Meta
         /// alone. It also fires when UpdateFormWithSettings checks a pin, which gives loaded pins
         /// their pinned look.
         /// </summary>
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chkPin_CheckedChanged(object sender, EventArgs e)
         {
             if ((sender as CheckBox).Checked)
             {

@@ -1,6 +1,5 @@
 namespace Nimble.Snippets {
     using System;
-    using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
 
@@ -106,7 +105,7 @@ namespace Nimble.Snippets {
                 return;
             }
 
-            using var form = new SnippetEditor((List<Model.Snippet>)null, Snippet, null, Settings, DarkMode);
+            using var form = new SnippetEditor(null, Snippet, null, Settings, DarkMode);
             form.Icon = Icon;
             form.StartPosition = FormStartPosition.CenterParent;
 

@@ -156,10 +156,9 @@ namespace Nimble.Snippets {
             // ColIndex must be -1 or less than the number of loaded headings, or this assignment
             // throws.
             cboColumns.SelectedIndex = SortItem.ColIndex;
-            // An enum's GetHashCode returns its underlying value. So SortAs members must be
-            // declared in the same order as the items Text, Number, Date; a value of 1 selects
-            // Number.
-            cboColumnType.SelectedIndex = SortItem.SortAs.GetHashCode();
+            // SortAs members must be declared in the same order as the items Text, Number,
+            // Date; a value of 1 selects Number.
+            cboColumnType.SelectedIndex = (int)SortItem.SortAs;
             chkDescending.Checked = SortItem.Descending;
 
             Refreshing = false;
@@ -197,7 +196,7 @@ namespace Nimble.Snippets {
             if(Refreshing) { return; }
             SortItem.ColIndex = cboColumns.SelectedIndex;
             // The combo text is parsed by name, so it must equal a SortAs member name.
-            SortItem.SortAs = (SortAs)Enum.Parse(typeof(SortAs), (cboColumnType.Text ?? "Text").ToString());
+            SortItem.SortAs = (SortAs)Enum.Parse(typeof(SortAs), cboColumnType.Text ?? "Text");
             SortItem.Descending = chkDescending.Checked;
 
             Edit();

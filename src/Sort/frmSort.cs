@@ -19,7 +19,7 @@ namespace Nimble.Sort {
 
         public bool DarkMode { get; }
 
-        public frmSort(SortSettings sortSettings, string[] columnHeadings, bool invisible, string target, bool darkMode) {
+        public frmSort(SortSettings sortSettings, string[] columnHeadings, bool locked, string target, bool darkMode) {
             InitializeComponent();
             DarkMode = darkMode;
             SortSettings = sortSettings;
@@ -40,7 +40,7 @@ namespace Nimble.Sort {
             Nimble.Style.Helper.SetAllColors(this, DarkMode);
 
             // Sorting is locked: OK is marked as Main.LockFeatures marks locked items.
-            if(invisible) {
+            if(locked) {
                 btnOK.Image = JalteDex.Properties.Resources.ProtectFormHS_pink;
                 btnOK.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
                 btnOK.TextImageRelation = TextImageRelation.TextBeforeImage;
