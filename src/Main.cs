@@ -1612,9 +1612,9 @@ namespace Nimble
                 }
 
                 // Makes the status line a link to the release notes.
-                SayLink("Updated from " + AssemblyAttributes.AssemblyVersion.ToString() + " to " + updateDetails.assemblyVersion + ". Restart app to use new version. Click for details.", updateDetails.ReleaseNotesUrl);
+                SayLink("Updated from " + AssemblyAttributes.AssemblyVersion.ToString() + " to " + updateDetails.AssemblyVersion + ". Restart app to use new version. Click for details.", updateDetails.ReleaseNotesUrl);
 
-                var result = MessageBox.Show("Updated from " + AssemblyAttributes.AssemblyVersion.ToString() + " to " + updateDetails.assemblyVersion + "\r\nUpdate will be used next time you start " + AssemblyAttributes.AssemblyTitle + "\r\nWould you like to view release notes?", Application.ProductName + " - Updated", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                var result = MessageBox.Show("Updated from " + AssemblyAttributes.AssemblyVersion.ToString() + " to " + updateDetails.AssemblyVersion + "\r\nUpdate will be used next time you start " + AssemblyAttributes.AssemblyTitle + "\r\nWould you like to view release notes?", Application.ProductName + " - Updated", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                 if (result == DialogResult.Yes)
                 {
                     IOUtils.StartDefaultWebBrowser(updateDetails.ReleaseNotesUrl);

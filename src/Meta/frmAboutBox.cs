@@ -92,7 +92,7 @@ namespace Nimble.Meta
 
 				linkCheckForUpdates.Text = "(check for updates)";
 				linkCheckForUpdates.Enabled = true;
-				if (MessageBox.Show("Updated from " + AssemblyAttributes.AssemblyVersion + " to " + updateDetails.assemblyVersion +
+				if (MessageBox.Show("Updated from " + AssemblyAttributes.AssemblyVersion + " to " + updateDetails.AssemblyVersion +
 					"\r\n" + "Update will be used next time you start " + AssemblyAttributes.AssemblyTitle + "\r\nWould you like to view release notes?",
 					Application.ProductName + " - Updated", MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)
 				{

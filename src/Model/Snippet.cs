@@ -15,15 +15,15 @@ namespace Nimble.Model
 
         public override string ToString()
         {
-            string nm = this.Name;
+            string name = this.Name;
 
             // A name like "--Group--" shows as "Group"; a name with dashes at only one end is left
             // unchanged. A null Name throws here.
-            if (nm.StartsWith("--") && nm.EndsWith("--")) {
-                nm = nm.Trim(new char[] { '-' });
+            if (name.StartsWith("--") && name.EndsWith("--")) {
+                name = name.Trim(new char[] { '-' });
             }
 
-            return nm;
+            return name;
         }
 
         public string TooltipText { get; set; }

@@ -53,7 +53,7 @@ namespace Nimble.Utils
 
         internal static string ExtractResource(String filename, String directory)
         {
-            Assembly a = Assembly.GetExecutingAssembly();
+            Assembly assembly = Assembly.GetExecutingAssembly();
             string outputPath = null;
             var resourceName = GetResourceName(new AssemblyName(filename).Name);
             if (resourceName == null)
@@ -61,17 +61,17 @@ namespace Nimble.Utils
                 throw new ArgumentException("No such resource -- "+filename);
             }
 
-            using (Stream s = a.GetManifestResourceStream(resourceName))
+            using (Stream s = assembly.GetManifestResourceStream(resourceName))
             {
                 outputPath = System.IO.Path.Combine(directory, filename);
                 var fileinfo = new System.IO.FileInfo(outputPath);
-                using (System.IO.FileStream OutputFile = fileinfo.Create())
+                using (System.IO.FileStream outputFile = fileinfo.Create())
                 {
                     byte[] buf = new byte[ 4096 ] ;
                     int n;
-                    while ((n = s.Read(buf,0,4096)) > 0)
+                    while ((n = s.Read(buf,0,buf.Length)) > 0)
                     {
-                        OutputFile.Write(buf, 0, n);
+                        outputFile.Write(buf, 0, n);
                     }
                 }
             }

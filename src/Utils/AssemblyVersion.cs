@@ -12,7 +12,7 @@ namespace Nimble.Utils
             return rawVersion;
         }
 
-        public int[] parts
+        public int[] Parts
         {
             get;
             private set;
@@ -36,16 +36,16 @@ namespace Nimble.Utils
                 }
                 parts.Add(val);
             }
-            this.parts = parts.ToArray();
+            this.Parts = parts.ToArray();
         }        
 
         public int CompareTo(AssemblyVersion other)
         {
-            for (int i = 0; i < parts.Length; i++)
+            for (int i = 0; i < Parts.Length; i++)
             {
-                if (parts[i] != other.parts[i])
+                if (Parts[i] != other.Parts[i])
                 {
-                    return parts[i].CompareTo(other.parts[i]);
+                    return Parts[i].CompareTo(other.Parts[i]);
                 }
             }
             return 0;

@@ -226,10 +226,10 @@ namespace Nimble.Utils
             HashSet<string> recentFiles = new HashSet<string>();
             if (File.Exists(recentFilesPath))
             {
-                string[] tempArray = (string[])Persister.LoadObjectFromXMLFile(recentFilesPath, typeof(string[]));
-                if (tempArray != null)
+                string[] savedFiles = (string[])Persister.LoadObjectFromXMLFile(recentFilesPath, typeof(string[]));
+                if (savedFiles != null)
                 {
-                    foreach (string s in tempArray)
+                    foreach (string s in savedFiles)
                     {
                         recentFiles.Add(s);
                     }
@@ -417,7 +417,7 @@ namespace Nimble.Utils
             UpdateDetails result = null;
             try
             {
-                var VersionString = string.Empty;
+                var versionString = string.Empty;
                 var url = AssemblyAttributes.VersionUrl;
                 using (var wc = new WebClient())
                 {
@@ -425,12 +425,12 @@ namespace Nimble.Utils
                     wc.Headers.Add("cache-control", "no-store, no-cache, must-revalidate");
                     wc.Proxy = WebRequest.DefaultWebProxy;
                     wc.Proxy.Credentials = CredentialCache.DefaultCredentials;
-                    VersionString = wc.DownloadString(url).Trim();
+                    versionString = wc.DownloadString(url).Trim();
                 }
 
-                var lines = VersionString.Trim().Split("\n".ToCharArray());
+                var lines = versionString.Trim().Split("\n".ToCharArray());
                 result = new UpdateDetails(lines[lines.Length - 1].Split(','));
-                result.UpdateRecommended = result.assemblyVersion.CompareTo(AssemblyAttributes.AssemblyVersion) > 0;
+                result.UpdateRecommended = result.AssemblyVersion.CompareTo(AssemblyAttributes.AssemblyVersion) > 0;
                 return result;
             }
             catch (Exception exc)

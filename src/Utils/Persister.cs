@@ -91,14 +91,7 @@ namespace Nimble.Utils
 
                 using (XmlReader reader = new XmlTextReader(stream))
                 {
-                    try
-                    {
-                        return (T)serializer.Deserialize(reader);
-                    }
-                    catch (Exception)
-                    {
-                        throw;
-                    }
+                    return (T)serializer.Deserialize(reader);
                 }
             }
         }

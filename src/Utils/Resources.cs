@@ -16,9 +16,9 @@ namespace Nimble.Utils
 
 		public static Stream GetEmbeddedFileStream(string fileName)
 		{
-			string assemblyName = AssemblyAttributes.ProductName;
+			string productName = AssemblyAttributes.ProductName;
 			// Passing null as the assembly name makes the overload search the executing assembly.
-			return GetEmbeddedFileStream(null,assemblyName, fileName);
+			return GetEmbeddedFileStream(null,productName, fileName);
 		}
 
 		public static string GetAssemblyShortName()

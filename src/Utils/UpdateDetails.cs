@@ -23,7 +23,7 @@ namespace Nimble.Utils
                 throw new ArgumentException("Update details should at least have four parts: The version, the release date, the download url and the release notes url. This one only has " + updateDetails.Length.ToString() + " parts.");
             }
 
-            this.assemblyVersion = new AssemblyVersion(updateDetails[0]);
+            this.AssemblyVersion = new AssemblyVersion(updateDetails[0]);
             // The date must be exactly eight digits, as in 20240131, or ParseExact throws
             // FormatException.
             ReleaseDate = DateTime.ParseExact(updateDetails[1], "yyyyMMdd", CultureInfo.InvariantCulture);
@@ -31,7 +31,7 @@ namespace Nimble.Utils
             ReleaseNotesUrl = updateDetails[3];
         }
 
-        public AssemblyVersion assemblyVersion { get; private set; }
+        public AssemblyVersion AssemblyVersion { get; private set; }
 
         public string DownloadUrl { get; set; }
 

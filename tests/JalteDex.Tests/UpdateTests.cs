@@ -94,7 +94,7 @@ namespace JalteDex.Tests
                 IOUtils.CheckAndUseUpdateAsync((details, alert) => { result = details; done.Set(); }, true);
                 done.WaitOne();
             }
-            AppDomain.CurrentDomain.SetData("result", result.Error ? "error" : result.UpdateRecommended ? "updated " + result.assemblyVersion : "up to date");
+            AppDomain.CurrentDomain.SetData("result", result.Error ? "error" : result.UpdateRecommended ? "updated " + result.AssemblyVersion : "up to date");
         }
 
         private static Process Run(string arguments, string dir)
