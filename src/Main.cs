@@ -1457,7 +1457,7 @@ namespace Nimble
             int i = 0;
             foreach (string s in cols)
             {
-                var b = new ToolStripMenuItem(s.ToString().Replace("&", "&&"), null, SortByDataColumn_Click);
+                var b = new ToolStripMenuItem(s.Replace("&", "&&"), null, SortByDataColumn_Click);
                 // The column index is kept in the Tag and cast back to int in
                 // SortByDataColumn_Click.
                 b.Tag = i;
@@ -1871,7 +1871,7 @@ namespace Nimble
             int i = 0;
             foreach (string s in cols)
             {
-                var b = new ToolStripMenuItem(s.ToString().Replace("&", "&&"), null, SortByResultColumn_Click);
+                var b = new ToolStripMenuItem(s.Replace("&", "&&"), null, SortByResultColumn_Click);
                 b.Tag = i;
                 b.ForeColor = sortByResultColumnToolStripMenuItem.ForeColor;
                 if (!IOUtils.CheckLicense(Settings))

@@ -44,7 +44,7 @@ namespace Nimble.Model
 
             // Reuses one help window and makes a new one only after the previous one was closed
             // and disposed.
-            if (HelpDoco == null || HelpDoco.IsDisposed == true)
+            if (HelpDoco == null || HelpDoco.IsDisposed)
             {
                 HelpDoco = new BrowseDocument("wscg_help.htm", false);
                 HelpDoco.TopMost = true;
