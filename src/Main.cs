@@ -96,12 +96,7 @@ namespace Nimble
                     // Loading a file replaces the content, so the session counts as clean
                     // afterwards.
                     CurrentSession.IsDirty = false;
-                    if (noun == Noun.Data)
-                        CurrentSession.DataName = fileName;
-                    if (noun == Noun.Results)
-                        CurrentSession.ResultsName = fileName;
-                    if (noun == Noun.Pattern)
-                        CurrentSession.PatternName = fileName;
+                    SetFileName(noun, fileName);
                     recentFiles.AddAsMostRecent(noun.ToString() + "|" + fileName);
                     RefreshRecentFiles();
 
@@ -158,13 +153,7 @@ namespace Nimble
                     content = content.NormalizeStringWindowsEOL();
 
                 saved = IOUtils.Save(fileName, content, recentFiles, noun.ToString());
-
-                if (noun == Noun.Data)
-                    CurrentSession.DataName = fileName;
-                if (noun == Noun.Results)
-                    CurrentSession.ResultsName = fileName;
-                if (noun == Noun.Pattern)
-                    CurrentSession.PatternName = fileName;
+                SetFileName(noun, fileName);
             }
 
             if (saved)
@@ -174,6 +163,19 @@ namespace Nimble
             }
 
             return saved;
+        }
+
+        /// <summary>
+        /// Makes fileName the data, pattern or results file that Save writes next.
+        /// </summary>
+        private void SetFileName(Noun noun, string fileName)
+        {
+            if (noun == Noun.Data)
+                CurrentSession.DataName = fileName;
+            if (noun == Noun.Results)
+                CurrentSession.ResultsName = fileName;
+            if (noun == Noun.Pattern)
+                CurrentSession.PatternName = fileName;
         }
 
         private bool SaveAs(Noun noun, MRUHistory history, string defaultFileName, string[] defaultExtensions)
